@@ -40,11 +40,11 @@ public class Quest5 : MonoBehaviour {
 
 
 			timer += Time.deltaTime;
-			// Steps run at 0.1 s (jump, stop Forwrd), 0.6 s (death), 0.7 s (stop run) and 4 s
+			// Steps run at 0.1 s (jump, stop MoveAnimal), 0.6 s (death), 0.7 s (stop run) and 4 s
 			// (swap). Each fires on every frame once its time has passed.
 			if (timer > 0.1f) {
 				Tiger.GetComponent<Animation> ().Play ("Jump");
-				gameObject.GetComponent<Forwrd> ().enabled = false;
+				gameObject.GetComponent<MoveAnimal> ().enabled = false;
 			}
 			if (timer > 0.6f) {
 
