@@ -141,26 +141,30 @@ public class General : MonoBehaviour {
 	}
 	public static bool dosra;
 	/// <summary>
-	/// level2 to level5 all load scene 7 with a different static flag raised. Loadd reads that flag
-	/// to pick the real level.
+	/// level2 to level5 all load scene 7 with only their own static flag raised, the others cleared
+	/// from an earlier select. Loadd reads that flag to pick the real level.
 	/// </summary>
 	public void level2(){
+		teesra = choota = panchwa = false;
 		dosra = true;
 
 		Application.LoadLevel (7);
 	}
 	public static bool teesra;
 	public void level3(){
+		dosra = choota = panchwa = false;
 		teesra = true;
 		Application.LoadLevel (7);
 	}
 	public static bool choota;
 	public void level4(){
+		dosra = teesra = panchwa = false;
 		choota = true;
 		Application.LoadLevel (7);
 	}
 	public static bool panchwa;
 	public void level5(){
+		dosra = teesra = choota = false;
 		panchwa = true;
 		Application.LoadLevel (7);
 	}

@@ -41,6 +41,18 @@ public class MenuTests : Scene {
 	}
 
 	[Fact]
+	public void ASecondLevelSelectLoadsOnlyTheNewLevel () {
+		General general = Wired (Add<General> ("General"));
+		general.level5 ();
+		Add<Loadd> ("Loadd");
+		Run (5.1f);
+		Assert.Equal (6, Application.loadedLevel);
+		general.level2 ();
+		Run (5.1f);
+		Assert.Equal (3, Application.loadedLevel);
+	}
+
+	[Fact]
 	public void QuestPromptShowsAfterTenSecondsAndFifteenAfterNaa () {
 		QUEST quest = Wired (Add<QUEST> ("QUEST"));
 		quest.QuestPanel.SetActive (false);
