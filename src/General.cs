@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class General : MonoBehaviour {
 
-	bool abc;
+	bool taskTextShown;
 	float timer;
 	public GameObject pausepanel;
 	public GameObject rcccanvas;
@@ -26,7 +26,7 @@ public class General : MonoBehaviour {
 		// here means a reloaded scene starts with the countdown stopped.
 		challl = false;
 		timerr = false;
-		abc = false;
+		taskTextShown = false;
 		rcccanvas.SetActive (false);
 		rcccamera.SetActive (false);
 		moviecamera.SetActive (true);
@@ -46,7 +46,7 @@ public class General : MonoBehaviour {
 		rcccamera.SetActive (true);
 		moviecamera.SetActive (false);
 		Tasktext.SetActive (true);
-		abc = true;
+		taskTextShown = true;
 		Bear.gamechalooo = false;
 	}
 
@@ -59,7 +59,7 @@ public class General : MonoBehaviour {
 			rcccamera.SetActive (true);
 			moviecamera.SetActive (false);
 			Tasktext.SetActive (true);
-			abc = true;
+			taskTextShown = true;
 			Tiger.gamechalooo = false;
 		}
 
@@ -73,12 +73,12 @@ public class General : MonoBehaviour {
 			rcccamera.SetActive (true);
 			moviecamera.SetActive (false);
 			Tasktext.SetActive (true);
-			abc = true;
+			taskTextShown = true;
 			Enemy5.gamechalooo = false;
 		}
 		// The task text stays up for 4 s of scaled time, so pausing with timeScale 0 holds it on
 		// screen.
-		if (abc) {
+		if (taskTextShown) {
 			timer += Time.deltaTime;
 			if (timer > 4f) {
 				Tasktext.SetActive (false);
@@ -88,7 +88,7 @@ public class General : MonoBehaviour {
 		}
 		}
 	void Restt(){
-		abc = false;
+		taskTextShown = false;
 		timer = 0f;
 
 

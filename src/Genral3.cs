@@ -15,7 +15,7 @@ public class Genral3 : MonoBehaviour {
 	public GameObject stdestination;
 	public GameObject Array;
 	float timer;
-	bool abc;
+	bool skipped;
 	void Start () {
 		Time.timeScale = 1f;
 		normalcanvas.SetActive (true);
@@ -26,7 +26,7 @@ public class Genral3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (abc) {
+		if (skipped) {
 			timer += Time.deltaTime;
 			// Shows the destination and arrow 2 s after Skipp, and stops the death animation on
 			// the wolf.
@@ -35,7 +35,7 @@ public class Genral3 : MonoBehaviour {
 				Array.SetActive (true);
 				Wolf.GetComponent<Animation> ().Stop ();
 				timer = 0f;
-				abc = false;
+				skipped = false;
 			}
 		}
 
@@ -51,7 +51,7 @@ public class Genral3 : MonoBehaviour {
 		Truck.SetActive (true);
 
 		rcccanvas.SetActive (true);
-		abc = true;
+		skipped = true;
 
 	
 	}

@@ -7,7 +7,7 @@ public class Menuu : MonoBehaviour {
 	public GameObject Loadingpanel;
 	public GameObject main;
 	float timer;
-	bool abc;
+	bool loading;
 
 	// Use this for initialization
 	void Start () {
@@ -19,19 +19,19 @@ public class Menuu : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (abc) {
+		if (loading) {
 			timer += Time.deltaTime;
 			// The 1 s delay gives the loading panel time to draw before the scene load starts.
 			if (timer > 1f) {
 
 				Application.LoadLevel (1);
 				timer = 0f;
-				abc = false;
+				loading = false;
 			}
 		}
 	}public void	Ply(){
 		GameObject.Find ("Admob").GetComponent<GoogleMobileAdsDemoScript> ().Starst ();
-		abc = true;
+		loading = true;
 		Loadingpanel.SetActive (true);
 		main.SetActive (false);
 	}public void Moree(){

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class PersonMove : MonoBehaviour {
 	public float timer;
-	bool abc;
+	bool walking;
 	float speed = 1f;
 	// Use this for initialization
 	void Start () {
@@ -12,7 +12,7 @@ public class PersonMove : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (abc == true) {
+		if (walking == true) {
 		
 			transform.Translate (Vector3.forward * Time.deltaTime * speed);
 		
@@ -27,12 +27,12 @@ public class PersonMove : MonoBehaviour {
 
 		if (timer > 5f) {
 		
-			abc = true;
+			walking = true;
 		
 		}
 		if (timer > 7f) {
 
-			abc = false;
+			walking = false;
 
 		}
 	}

@@ -6,24 +6,24 @@ using UnityEngine;
 public class QUEST : MonoBehaviour {
 	public GameObject QuestPanel;
 	float timer;
-	bool abc;
+	bool waitingToPrompt;
 	public GameObject pausepanel;
 	public GameObject Admob;
 
 	// Use this for initialization
 	void Start () {
 		GameObject.Find ("Admob").GetComponent<GoogleMobileAdsDemoScript> ().Reqqq ();
-		abc = true;
+		waitingToPrompt = true;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if (abc) {
+		if (waitingToPrompt) {
 			timer += Time.deltaTime;
 			if (timer >10f) {
 				QuestPanel.SetActive (true);
 				timer = 0f;
-				abc = false;
+				waitingToPrompt = false;
 			}
 		}
 	
@@ -49,7 +49,7 @@ public class QUEST : MonoBehaviour {
 		// Starting at -5 makes the next prompt appear 15 s after declining rather than 10 s.
 		timer = -5f;
 		QuestPanel.SetActive (false);
-		abc = true;
+		waitingToPrompt = true;
 	}
 	public void Pausee(){
 		AudioListener.pause = true;

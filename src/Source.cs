@@ -10,7 +10,7 @@ public class Source : MonoBehaviour {
 	public GameObject Driver;
 	public GameObject Doctor;
 	public float timer;
-	bool abc;
+	bool delivering;
 	public GameObject moviecamera;
 	public GameObject rcccamera;
 	public GameObject deadwolf;
@@ -20,14 +20,14 @@ public class Source : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		abc = false;
+		delivering = false;
 	
 
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if (abc == true) {
+		if (delivering == true) {
 			timer += Time.deltaTime;
 			if (timer > 14f) {
 				DoorAnimation.Stop ();
@@ -63,14 +63,14 @@ public class Source : MonoBehaviour {
 			// This also sets the script's enabled flag, so Update keeps counting the 14 s.
 			truck.GetComponent<Rigidbody> ().isKinematic = enabled = true;
 
-			abc = true;
+			delivering = true;
 		}
 	}
 	void Rest(){
 		// Advances Level's active checkpoint before this object is destroyed.
 		Level.counter++;
 		timer = 0f;
-		abc = false;
+		delivering = false;
 		Destroy (gameObject);
 	}
 }

@@ -12,32 +12,32 @@ public class Tiger : MonoBehaviour {
 	public Animation bearanimation;
 	public Animation Tigeranim;
 	public static bool gamechalooo;
-	bool abc;
-	bool lmn;
+	bool animating;
+	bool waiting;
 
 	// Use this for initialization
 	void Start () {
-		lmn = true;
+		waiting = true;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if (lmn) {
+		if (waiting) {
 			timer += Time.deltaTime;
 			if (timer > 4f) {
 				
-				lmn = false;
-				abc = true;
-				// timer is reset here, so the abc phase times its steps from zero.
+				waiting = false;
+				animating = true;
+				// timer is reset here, so the animating phase times its steps from zero.
 				timer= 0f;
 			}
 		}
 
 
-		if (abc) {
+		if (animating) {
 			timer += Time.deltaTime;
 			if (timer > 4f) {
-				lmn = false;
+				waiting = false;
 
 				bearanimation.Play ("die");
 
@@ -58,7 +58,7 @@ public class Tiger : MonoBehaviour {
 	}
 	void REs(){
 		Destroy (Tigger);
-		abc = false;
+		animating = false;
 		timer = 0f;
 		gamechalooo = true;
 
