@@ -11,10 +11,10 @@ public class PlyrControlC : MonoBehaviour {
 	public GameObject Cheetah;
 	public GameObject bear;
 
-	bool bhag;
-	bool humannn1;
-	bool chetah;
-	bool beear;
+	bool humanRunning;
+	bool human1Running;
+	bool cheetahRunning;
+	bool bearRunning;
 	public float movementSpeed = 2f;
 
 	// Use this for initialization
@@ -25,7 +25,7 @@ public class PlyrControlC : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if (bhag) {
+		if (humanRunning) {
 			
 			// Clears SimpleJoystick.chaal on every frame of the run. The matching Stop method sets
 			// it back to true.
@@ -41,7 +41,7 @@ public class PlyrControlC : MonoBehaviour {
 			Humn.GetComponent<Animation> ().Stop ("WalkLoop");
 		
 		}
-		if (humannn1) {
+		if (human1Running) {
 			CnControls.SimpleJoystick.chaal = false;
 
 			Human1.transform.Translate (Vector3.forward * Time.deltaTime * movementSpeed);
@@ -51,7 +51,7 @@ public class PlyrControlC : MonoBehaviour {
 			Human1.GetComponent<Animation> ().Stop ("Walkpick");
 		
 		}
-		if (chetah) {
+		if (cheetahRunning) {
 			CnControls.SimpleJoystick.chaal = false;
 
 
@@ -62,7 +62,7 @@ public class PlyrControlC : MonoBehaviour {
 			Cheetah.GetComponent<Animation> ().Stop ("Walk");
 
 		}
-		if (beear) {
+		if (bearRunning) {
 			CnControls.SimpleJoystick.chaal = false;
 
 			bear.transform.Translate (Vector3.forward * Time.deltaTime * movementSpeed);
@@ -78,43 +78,43 @@ public class PlyrControlC : MonoBehaviour {
 	/// Runn and Runn1, with their Stop counterparts, only set flags. Update does the moving.
 	/// </summary>
 	public void Runn(){
-		bhag =true;
+		humanRunning =true;
 	
 	}
 	public void StopRunn(){
 		CnControls.SimpleJoystick.chaal = true;
-		bhag =false;
+		humanRunning =false;
 		// Surprised is played before RunLoop is stopped, so the character doesn't fall back to its
 		// default pose.
 		Humn.GetComponent<Animation> ().Play ("Surprised");
 		Humn.GetComponent<Animation> ().Stop ("RunLoop");
 
 	}public void Runn1(){
-		humannn1 =true;
+		human1Running =true;
 
 	}
 	public void StopRunn1(){
-		humannn1 =false;
+		human1Running =false;
 		CnControls.SimpleJoystick.chaal = true;
 		Human1.GetComponent<Animation> ().Play ("idlePick");
 		Human1.GetComponent<Animation> ().Stop ("Lift_run");
 
 	}public void Chetah(){
-		chetah =true;
+		cheetahRunning =true;
 
 	}
 	public void Stopchetah(){
-		chetah =false;
+		cheetahRunning =false;
 		CnControls.SimpleJoystick.chaal = true;
 		Cheetah.GetComponent<Animation> ().Play ("Idle");
 		Cheetah.GetComponent<Animation> ().Stop ("Run");
 	}
 	public void bearrr(){
 
-		beear = true;
+		bearRunning = true;
 	}
 	public void Stopbaerrr(){
-		beear = false;
+		bearRunning = false;
 		CnControls.SimpleJoystick.chaal = true;
 		bear.GetComponent<Animation> ().Play ("idle4Legs");
 		bear.GetComponent<Animation> ().Stop ("run");
