@@ -82,12 +82,12 @@ public class General : MonoBehaviour {
 			timer += Time.deltaTime;
 			if (timer > 4f) {
 				Tasktext.SetActive (false);
-				Restt ();
+				ResetTaskTimer ();
 
 			}
 		}
 		}
-	void Restt(){
+	void ResetTaskTimer(){
 		taskTextShown = false;
 		timer = 0f;
 

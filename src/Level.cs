@@ -15,7 +15,7 @@ public class Level : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// counter must stay below checkpoints.Length. Source.Rest raises it by one per delivery.
+		// counter must stay below checkpoints.Length. Source.EndDelivery raises it by one per delivery.
 		checkpoints [counter].SetActive (true);
 		if (counter >= 1) {
 			checkpoints [counter - 1].SetActive (false);

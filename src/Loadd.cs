@@ -20,23 +20,23 @@ public class Loadd : MonoBehaviour {
 		if (timer >5f) {
 			if (General.dosra == true) {
 				Application.LoadLevel (3);
-				Rsst ();
+				ResetTimer ();
 			}
 			if (General.teesra == true) {
 				Application.LoadLevel (4);
-				Rsst ();
+				ResetTimer ();
 			}
 			if (General.choota == true) {
 				Application.LoadLevel (5);
-				Rsst ();
+				ResetTimer ();
 			}
 			if (General.panchwa == true) {
 				Application.LoadLevel (6);
-				Rsst ();
+				ResetTimer ();
 			}
 
 		}
-	}void Rsst(){
+	}void ResetTimer(){
 		timer = 0f;
 	}
 }

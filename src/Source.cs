@@ -43,7 +43,7 @@ public class Source : MonoBehaviour {
 				deadwolf.SetActive (false);
 				carwolf.SetActive (true);
 
-				Rest ();
+				EndDelivery ();
 			}
 		}
 
@@ -66,7 +66,7 @@ public class Source : MonoBehaviour {
 			delivering = true;
 		}
 	}
-	void Rest(){
+	void EndDelivery(){
 		// Advances Level's active checkpoint before this object is destroyed.
 		Level.counter++;
 		timer = 0f;

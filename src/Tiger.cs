@@ -51,12 +51,12 @@ public class Tiger : MonoBehaviour {
 			
 			}
 			if (timer > 6f) {
-				REs ();
+				EndCutscene ();
 
 			}
 		}
 	}
-	void REs(){
+	void EndCutscene(){
 		Destroy (Tigger);
 		animating = false;
 		timer = 0f;

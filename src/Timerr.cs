@@ -33,19 +33,19 @@ public class Timerr : MonoBehaviour {
 
 			}
 		
-			// Resettimre clears timerr, so the game-over branch runs once.
+			// ResetTimer clears timerr, so the game-over branch runs once.
 			if (timer < 0f) {
 
 				gameoverpanel.SetActive (true);
 				Text.enabled = false;
 				Text2.enabled = false;
-				Resettimre ();
+				ResetTimer ();
 
 
 			}
 		}
 	}
-	void Resettimre(){
+	void ResetTimer(){
 		General.timerr = false;
 		timer = 0f;
 		Time.timeScale = 0;
