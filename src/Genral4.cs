@@ -16,7 +16,6 @@ public class Genral4 : MonoBehaviour {
 	public GameObject Destination1;
 
 	float timer;
-	bool abc;
 	void Start () {
 		AudioListener.pause = false;
 

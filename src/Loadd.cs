@@ -6,7 +6,6 @@ using UnityEngine;
 public class Loadd : MonoBehaviour {
 
 	float timer;
-	bool abc;
 
 	// Use this for initialization
 	void Start () {

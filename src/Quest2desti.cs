@@ -11,8 +11,6 @@ public class Quest2desti : MonoBehaviour {
 	public GameObject Fox;
 	public GameObject fox1;
 	public GameObject Okpanel;
-	bool abc;
-	float timer;
 	public GameObject Truck;
 	// Use this for initialization
 	void Start () {
