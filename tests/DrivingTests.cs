@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 3 to 11: the switch to driving, pause and settings, cameras, the countdown, the cutscenes,
+/// The switch to driving, pause and settings, cameras, the countdown, the cutscenes,
 /// crashes, checkpoints and deliveries.
 /// </summary>
 public class DrivingTests : Scene {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 1, 2 and 16: the main menu, level select with the loading scene, and the quest prompt.
+/// The main menu, level select with the loading scene, and the quest prompt.
 /// </summary>
 public class MenuTests : Scene {
 	[Fact]

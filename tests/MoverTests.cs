@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 18 to 20: the run buttons, the movers and the traffic path.
+/// The run buttons, the movers and the traffic path.
 /// </summary>
 public class MoverTests : Scene {
 	[Theory]

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 12 to 15 and 17: the opening shot and checkpoint, the wolf, rhino and fox, and deer scenes,
+/// The opening shot and checkpoint, the wolf, rhino and fox, and deer scenes,
 /// and the destination.
 /// </summary>
 public class SceneTests : Scene {
